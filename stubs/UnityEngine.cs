@@ -56,6 +56,11 @@ namespace UnityEngine
 		{
 			return (int)Math.Floor(f);
 		}
+
+		public static float Min(float a, float b)
+		{
+			return Math.Min(a, b);
+		}
 	}
 
 	public static class Application

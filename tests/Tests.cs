@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using Xunit;
 
 public class Tests {
@@ -23,11 +24,13 @@ public class Tests {
 	[Fact]
 	public void PartidoConDescansoYFinal()
 	{
-		Jugar("Partido\n54\n54\n2\nReanudarTiempo\nReanudaSegundaParte\n1\n107\n",
-			"00:00 KICK_OFF - controles on\n22:30 KICK_OFF - controles on\n"
-			+ "Pitido\n45:00 TIEMPO menuTiempo controles off\nInterstitial AdmobMIRETRA_Interstitial\n45:00 TIEMPO menuTiempo controles off\n"
-			+ "45:00 TIEMPO menuTiempo controles off\n45:00 KICK_OFF menuTiempo controles off\n45:26 KICK_OFF menuTiempo controles off\n"
+		Time.deltaTime = 0.14f;
+		Jugar("Partido\n109\n2\nReanudarTiempo\nReanudaSegundaParte\n109\n",
+			"00:00 KICK_OFF - controles on\nPitido\n45:00 TIEMPO menuTiempo controles off\n"
+			+ "Interstitial AdmobMIRETRA_Interstitial\n45:00 TIEMPO menuTiempo controles off\n"
+			+ "45:00 TIEMPO menuTiempo controles off\n45:00 KICK_OFF menuTiempo controles off\n"
 			+ "Pitido\n90:00 TIEMPO menuTiempoFinish controles off\n");
+		Time.deltaTime = 0.02f;
 	}
 
 	[Fact]
