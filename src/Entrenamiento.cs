@@ -7,7 +7,7 @@ public class Entrenamiento : MonoBehaviour {
 	public InGameState_Script inGame;
 
 	void Start () {
-		AdmobVNTIS_Interstitial s = AdmobVNTIS_Interstitial._get();
+		AdmobVNTIS_Interstitial._get();
 	}
 
 	void Update () 

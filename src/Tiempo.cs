@@ -19,7 +19,7 @@ public class Tiempo : MonoBehaviour {
 
     void Start()
     {
-        AdmobMIRETRA_Interstitial t = AdmobMIRETRA_Interstitial._get();
+        AdmobMIRETRA_Interstitial._get();
     }
 
 
