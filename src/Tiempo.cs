@@ -33,9 +33,7 @@ public class Tiempo : MonoBehaviour {
             int minutos = Mathf.FloorToInt(tiempo / 60);
             int segundos = Mathf.FloorToInt(tiempo - minutos * 60);
 
-            string time = string.Format("{0:00}:{1:00}", minutos, segundos);
-
-            tiempoMarcador.text = time;
+            tiempoMarcador.text = string.Format("{0:00}:{1:00}", minutos, segundos);
 
             // The whistle fires only while the clock reads exactly 45:00; setting paused stops
             // further checks until play resumes.
