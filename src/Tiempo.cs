@@ -30,8 +30,8 @@ public class Tiempo : MonoBehaviour {
             // At 25 game seconds per real second, each half of 2700 game seconds lasts 108 real
             // seconds; the clock stops at a half's end.
             tiempo = Mathf.Min(tiempo + Time.deltaTime * 25f, Mathf.FloorToInt(tiempo / 2700 + 1) * 2700);
-            int minutos = Mathf.FloorToInt(tiempo / 60);
-            int segundos = Mathf.FloorToInt(tiempo - minutos * 60);
+            minutos = Mathf.FloorToInt(tiempo / 60);
+            segundos = Mathf.FloorToInt(tiempo - minutos * 60);
 
             tiempoMarcador.text = string.Format("{0:00}:{1:00}", minutos, segundos);
 
